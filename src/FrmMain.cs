@@ -637,6 +637,17 @@ namespace DraraVik
         }
 
         /// <summary>
+        /// 指定日より前のt_logを削除
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnDeleteLog_Click(object sender, EventArgs e)
+        {
+            DataStoreAccess.Initialize();
+            DataStoreAccess.DeleteLogTable(DtpDeleteLogDate.Value.Date);
+        }
+
+        /// <summary>
         /// 全サーバのリモートデスクトップ接続
         /// </summary>
         /// <param name="sender"></param>

@@ -1,0 +1,10 @@
+namespace BelmeniaReference
+{
+    /// <summary>
+    /// タイムランクスケジュール
+    /// </summary>
+    public class TimeRankScheduleEntity
+    {
+        public int ServerID { get; set; }
+    }
+}

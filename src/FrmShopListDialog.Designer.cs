@@ -1,0 +1,80 @@
+namespace DraraVik
+{
+    partial class FrmShopListDialog
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.DgvShopList = new System.Windows.Forms.DataGridView();
+            this.CmsShopRightClick = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.BtnClose = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.DgvShopList)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // DgvShopList
+            // 
+            this.DgvShopList.AllowUserToAddRows = false;
+            this.DgvShopList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DgvShopList.ContextMenuStrip = this.CmsShopRightClick;
+            this.DgvShopList.Location = new System.Drawing.Point(12, 50);
+            this.DgvShopList.MultiSelect = false;
+            this.DgvShopList.Name = "DgvShopList";
+            this.DgvShopList.ReadOnly = true;
+            this.DgvShopList.RowHeadersVisible = false;
+            this.DgvShopList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.DgvShopList.Size = new System.Drawing.Size(760, 400);
+            this.DgvShopList.TabIndex = 0;
+            this.DgvShopList.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DgvShopList_CellMouseDown);
+            // 
+            // CmsShopRightClick
+            // 
+            for (int i = 1; i <= 5; i++)
+            {
+                System.Windows.Forms.ToolStripMenuItem smiTokusyu = new System.Windows.Forms.ToolStripMenuItem("特集" + i.ToString() + "番");
+                smiTokusyu.Tag = i.ToString();
+                smiTokusyu.Click += new System.EventHandler(this.SmiTokusyu_Click);
+                this.CmsShopRightClick.Items.Add(smiTokusyu);
+            }
+            this.CmsShopRightClick.Name = "CmsShopRightClick";
+            // 
+            // BtnClose
+            // 
+            this.BtnClose.Location = new System.Drawing.Point(676, 12);
+            this.BtnClose.Name = "BtnClose";
+            this.BtnClose.Size = new System.Drawing.Size(96, 32);
+            this.BtnClose.TabIndex = 1;
+            this.BtnClose.Text = "閉じる";
+            this.BtnClose.UseVisualStyleBackColor = true;
+            this.BtnClose.Click += new System.EventHandler(this.BtnClose_Click);
+            // 
+            // FrmShopListDialog
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(784, 462);
+            this.Controls.Add(this.BtnClose);
+            this.Controls.Add(this.DgvShopList);
+            this.MaximizeBox = false;
+            this.Name = "FrmShopListDialog";
+            this.Text = "設定店舗一覧";
+            this.Load += new System.EventHandler(this.FrmShopListDialog_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.DgvShopList)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.DataGridView DgvShopList;
+        private System.Windows.Forms.ContextMenuStrip CmsShopRightClick;
+        private System.Windows.Forms.Button BtnClose;
+    }
+}
