@@ -1,0 +1,192 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using MySqlConnector;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DraraVik.Tests
+{
+    /// <summary>
+    /// テスト用: 非公開メンバーの呼び出し、モーダル画面の操作、スタンドイン(FTP、DB)へのデータ投入
+    /// </summary>
+    public static class Ui
+    {
+        private const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static T Get<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, All).GetValue(target);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            try
+            {
+                return target.GetType().GetMethod(name, All).Invoke(target, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                throw;
+            }
+        }
+
+        /// <summary>イベントハンドラを(sender, EventArgs.Empty)で呼ぶ</summary>
+        public static void Click(object form, string handler)
+        {
+            Call(form, handler, null, EventArgs.Empty);
+        }
+
+        public static void PumpUntil(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    throw new TimeoutException();
+                }
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Program.Mainと同じくFrmMainを開き、サーバ一覧の読み込みを待つ</summary>
+        public static FrmMain OpenMain()
+        {
+            var main = new FrmMain();
+            main.Show();
+            PumpUntil(() => Loaded(main));
+            return main;
+        }
+
+        /// <summary>読み込み画像が消えた(バックグラウンド読み込みが終わった)画面</summary>
+        public static bool Loaded(Form form)
+        {
+            return form.Visible && !Get<PictureBox>(form, "PicLoading").Visible;
+        }
+
+        /// <summary>
+        /// open()が開いたモーダル画面Tがready(T)になったらinspect(T)を呼び、閉じる(DialogResultはanswer)
+        /// </summary>
+        public static void Modal<T>(Action open, Func<T, bool> ready, Action<T> inspect, DialogResult answer = DialogResult.Cancel) where T : Form
+        {
+            Exception error = null;
+            bool shown = false;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.Cast<Form>().OfType<T>().LastOrDefault(f => f.Visible);
+                if (form == null || !ready(form))
+                {
+                    return;
+                }
+                timer.Stop();
+                shown = true;
+                try
+                {
+                    inspect(form);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                form.DialogResult = answer;
+                form.Close();
+            };
+            timer.Start();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+            Assert.True(shown, typeof(T).Name + " was not shown");
+        }
+
+        /// <summary>open()が出したメッセージボックスの文言(Monoのメッセージボックス画面から読む)</summary>
+        public static string Message(Action open, DialogResult answer = DialogResult.OK)
+        {
+            string text = null;
+            Modal<Form>(open, f => f.GetType().Name == "MessageBoxForm", f => text = Get<string>(f, "msgbox_text"), answer);
+            return text;
+        }
+    }
+
+    /// <summary>
+    /// スタンドイン(stubs/test.sh が起動): FTPのフォルダ(DRARAVIK_TEST_FTP_ROOT)と MariaDB
+    /// </summary>
+    public static class StandIns
+    {
+        public static string FtpRoot = Environment.GetEnvironmentVariable("DRARAVIK_TEST_FTP_ROOT");
+        public static string StubLog = Environment.GetEnvironmentVariable("DRARAVIK_STUB_LOG");
+
+        /// <summary>FTPのフォルダを空にし、代理店フォルダだけ置く。テーブルを空にし、sqlを流す</summary>
+        public static void Reset(string sql = "")
+        {
+            foreach (string dir in Directory.GetDirectories(FtpRoot))
+            {
+                Directory.Delete(dir, true);
+            }
+            foreach (string file in Directory.GetFiles(FtpRoot))
+            {
+                File.Delete(file);
+            }
+            Directory.CreateDirectory(Path.Combine(FtpRoot, "Dairiten"));
+            File.WriteAllText(StubLog, "");
+            File.Delete(Define.UpScheduleSavePath);
+            Sql("DELETE FROM m_server; DELETE FROM m_shop; DELETE FROM m_customer; DELETE FROM m_timerank_schedule; DELETE FROM m_icon; DELETE FROM m_tokusyu; DELETE FROM t_log; DELETE FROM t_error;" + sql);
+        }
+
+        public static void Sql(string sql)
+        {
+            using (var connection = new MySqlConnection(ConfigurationManager.AppSettings["DbConnectionString"]))
+            using (var command = new MySqlCommand(sql, connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
+        public static long Count(string sql)
+        {
+            using (var connection = new MySqlConnection(ConfigurationManager.AppSettings["DbConnectionString"]))
+            using (var command = new MySqlCommand(sql, connection))
+            {
+                connection.Open();
+                return Convert.ToInt64(command.ExecuteScalar());
+            }
+        }
+
+        /// <summary>FTPに置くログファイル(List&lt;LogData&gt;のXML)。entriesは (日時, 種別, タイトル)</summary>
+        public static void PutLog(string ftpPath, params string[][] entries)
+        {
+            string path = Path.Combine(FtpRoot, ftpPath.TrimStart('/'));
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            var list = entries.Select(e => new BelmeniaReference.LogData { Date = DateTime.Parse(e[0]), Kind = e[1], Function = "Func", Title = e[2], Detail = "詳細:" + e[2] }).ToList();
+            using (var stream = File.Create(path))
+            {
+                new System.Xml.Serialization.XmlSerializer(typeof(System.Collections.Generic.List<BelmeniaReference.LogData>)).Serialize(stream, list);
+            }
+        }
+
+        /// <summary>スタンドイン(mstsc、ブラウザ)が出力した行</summary>
+        public static string[] StubCalls()
+        {
+            return File.ReadAllLines(StubLog);
+        }
+    }
+}
