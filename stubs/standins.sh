@@ -43,7 +43,7 @@ SQL
 }
 
 standins_stop() {
-    kill $STANDIN_PIDS 2>/dev/null
-    wait $STANDIN_PIDS 2>/dev/null
+    kill $STANDIN_PIDS 2>/dev/null || true
+    wait $STANDIN_PIDS 2>/dev/null || true
     rm -rf "$STANDIN_DIR"
 }

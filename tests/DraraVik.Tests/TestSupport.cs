@@ -22,14 +22,24 @@ namespace DraraVik.Tests
 
         public static T Get<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, All).GetValue(target);
+            Type type = target.GetType();
+            while (type.GetField(name, All) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(name, All).GetValue(target);
         }
 
         public static object Call(object target, string name, params object[] args)
         {
             try
             {
-                return target.GetType().GetMethod(name, All).Invoke(target, args);
+                Type type = target.GetType();
+                while (type.GetMethod(name, All) == null)
+                {
+                    type = type.BaseType;
+                }
+                return type.GetMethod(name, All).Invoke(target, args);
             }
             catch (TargetInvocationException ex)
             {
@@ -83,8 +93,8 @@ namespace DraraVik.Tests
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.Cast<Form>().OfType<T>().LastOrDefault(f => f.Visible);
-                if (form == null || !ready(form))
+                T form = Application.OpenForms.Cast<Form>().OfType<T>().LastOrDefault(f => f.Visible && ready(f));
+                if (form == null)
                 {
                     return;
                 }
