@@ -112,7 +112,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
                 new[] { "2026-12-10 08:00", "Error", "括弧のないエラー" },
                 new[] { "2026-12-10 07:00", "Info", "[店A](媒体X)更新しました。" });
             StandIns.PutLog("/Log/Server/2/log1.xml", new[] { "2026-12-09 10:00", "Error", "[店A](媒体Z)知らないエラー" }, new[] { "2026-12-09 09:00", "Error", "[店A](媒体X)様が見つかりませんでした。" });
-            string csv = Path.Combine(Path.GetTempPath(), "draravik-test.csv");
+            string csv = Path.Combine(CommonDefine.MyDocumentPath, "report.csv");
             File.Delete(csv);
             WithMain(main => Ui.Modal<FrmServerLogDialog>(() => Ui.Click(main, "BtnServerLog_Click"), Ui.Loaded, serverLog =>
                 Ui.Modal<FrmDistinctLog>(() => Ui.Click(serverLog, "BtnOutputReport_Click"), d => d.Visible, dialog =>
@@ -194,7 +194,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
         {
             StandIns.Reset();
             StandIns.PutLog("/Log/PV/log0.xml");
-            string local = Path.Combine(Path.GetTempPath(), "draravik-missing.xml");
+            string local = Path.Combine(CommonDefine.MyDocumentPath, "missing.xml");
             File.Delete(local);
             using (var ftp = new FtpAccess())
             {

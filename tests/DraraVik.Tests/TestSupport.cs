@@ -88,6 +88,11 @@ namespace DraraVik.Tests
         /// </summary>
         public static void Modal<T>(Action open, Func<T, bool> ready, Action<T> inspect, DialogResult answer = DialogResult.Cancel) where T : Form
         {
+            Assert.True(TryModal(open, ready, inspect, answer), typeof(T).Name + " was not shown");
+        }
+
+        public static bool TryModal<T>(Action open, Func<T, bool> ready, Action<T> inspect, DialogResult answer) where T : Form
+        {
             Exception error = null;
             bool shown = false;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -124,14 +129,14 @@ namespace DraraVik.Tests
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
             }
-            Assert.True(shown, typeof(T).Name + " was not shown");
+            return shown;
         }
 
-        /// <summary>open()が出したメッセージボックスの文言(Monoのメッセージボックス画面から読む)</summary>
+        /// <summary>open()が出したメッセージボックスの文言(Monoのメッセージボックス画面から読む)。出なければnull</summary>
         public static string Message(Action open, DialogResult answer = DialogResult.OK)
         {
             string text = null;
-            Modal<Form>(open, f => f.GetType().Name == "MessageBoxForm", f => text = Get<string>(f, "msgbox_text"), answer);
+            TryModal<Form>(open, f => f.GetType().Name == "MessageBoxForm", f => text = Get<string>(f, "msgbox_text"), answer);
             return text;
         }
     }
@@ -158,6 +163,7 @@ namespace DraraVik.Tests
             Directory.CreateDirectory(Path.Combine(FtpRoot, "Dairiten"));
             File.WriteAllText(StubLog, "");
             File.Delete(Define.UpScheduleSavePath);
+            File.Delete(Define.LogSavePath);
             Sql("DELETE FROM m_server; DELETE FROM m_shop; DELETE FROM m_customer; DELETE FROM m_timerank_schedule; DELETE FROM m_icon; DELETE FROM m_tokusyu; DELETE FROM t_log; DELETE FROM t_error;" + sql);
         }
 
