@@ -34,19 +34,6 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
             Ui.Get<RadioButton>(dialog, "RdoLog" + logNumber).Checked = true;
         }
 
-        private static void WithMain(Action<FrmMain> action)
-        {
-            FrmMain main = Ui.OpenMain();
-            try
-            {
-                action(main);
-            }
-            finally
-            {
-                main.Dispose();
-            }
-        }
-
         [Fact]
         public void ServerLog_ErrorsOfAllGenerationsNewestFirstAndOneGenerationOfEveryServer()
         {
@@ -55,7 +42,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
             StandIns.PutLog("/Log/Server/1/log2.xml", new[] { "2026-12-08 10:00", "Error", "e1-2" });
             StandIns.PutLog("/Log/Server/2/log0.xml", new[] { "2026-12-10 11:00", "Error", "e2-0" });
             StandIns.PutLog("/Log/Server/2/log2.xml", new[] { "2026-12-08 11:00", "Error", "e2-2" }, new[] { "2026-12-08 11:30", "Info", "i2-2" });
-            WithMain(main => Ui.Modal<FrmServerLogDialog>(() => Ui.Click(main, "BtnServerLog_Click"), Ui.Loaded, dialog =>
+            Ui.WithMain(main => Ui.Modal<FrmServerLogDialog>(() => Ui.Click(main, "BtnServerLog_Click"), Ui.Loaded, dialog =>
             {
                 Assert.Equal(new[] { "e2-0", "e1-0", "e2-2", "e1-2" }, Titles(dialog));
                 Assert.All(Red(dialog), Assert.True);
@@ -87,7 +74,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
         {
             StandIns.Reset(Servers);
             StandIns.PutLog("/Log/Server/1/log0.xml", new[] { "2026-12-10 10:00", "Error", "接続エラー" }, new[] { "2026-12-10 09:00", "Error", "ログイン失敗" }, new[] { "2026-12-10 08:00", "Error", "再接続エラー" });
-            WithMain(main => Ui.Modal<FrmServerLogDialog>(() => Ui.Click(main, "BtnServerLog_Click"), Ui.Loaded, dialog =>
+            Ui.WithMain(main => Ui.Modal<FrmServerLogDialog>(() => Ui.Click(main, "BtnServerLog_Click"), Ui.Loaded, dialog =>
             {
                 DataGridView grid = Ui.Get<DataGridView>(dialog, "DgvLogList");
                 Ui.Get<TextBox>(dialog, "TxtSearch").Text = "接続";
@@ -114,7 +101,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
             StandIns.PutLog("/Log/Server/2/log1.xml", new[] { "2026-12-09 10:00", "Error", "[店A](媒体Z)知らないエラー" }, new[] { "2026-12-09 09:00", "Error", "[店A](媒体X)様が見つかりませんでした。" });
             string csv = Path.Combine(CommonDefine.MyDocumentPath, "report.csv");
             File.Delete(csv);
-            WithMain(main => Ui.Modal<FrmServerLogDialog>(() => Ui.Click(main, "BtnServerLog_Click"), Ui.Loaded, serverLog =>
+            Ui.WithMain(main => Ui.Modal<FrmServerLogDialog>(() => Ui.Click(main, "BtnServerLog_Click"), Ui.Loaded, serverLog =>
                 Ui.Modal<FrmDistinctLog>(() => Ui.Click(serverLog, "BtnOutputReport_Click"), d => d.Visible, dialog =>
                 {
                     DataGridView grid = Ui.Get<DataGridView>(dialog, "DgvLogList");
@@ -147,7 +134,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
             StandIns.Reset(Servers);
             StandIns.PutLog("/Log/ServerManager/log0.xml", new[] { "2026-12-10 10:00", "Error", "m0" }, new[] { "2026-12-10 11:00", "Info", "i0" });
             StandIns.PutLog("/Log/ServerManager/log3.xml", new[] { "2026-12-07 10:00", "Error", "m3" });
-            WithMain(main => Ui.Modal<FrmServerManagerLogDialog>(() => Ui.Click(main, "BtnServerManager_Click"), Ui.Loaded, dialog =>
+            Ui.WithMain(main => Ui.Modal<FrmServerManagerLogDialog>(() => Ui.Click(main, "BtnServerManager_Click"), Ui.Loaded, dialog =>
             {
                 Assert.Equal(new[] { "m0", "m3" }, Titles(dialog));
                 ShowWhole(dialog, 1);
@@ -165,7 +152,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
             StandIns.PutLog("/Log/TimeRank/1/log0.xml", new[] { "2026-12-10 10:00", "Error", "t1" });
             StandIns.PutLog("/Log/TimeRank/2/log0.xml", new[] { "2026-12-10 10:00", "Error", "t2" }, new[] { "2026-12-10 09:00", "Info", "i2" });
             StandIns.PutLog("/Log/TimeRank/2/log1.xml", new[] { "2026-12-09 10:00", "Error", "t2-1" });
-            WithMain(main => Ui.Modal<FrmTimeRankLogDialog>(() => Ui.Click(main, "BtnTimeRankLog_Click"), Ui.Loaded, dialog =>
+            Ui.WithMain(main => Ui.Modal<FrmTimeRankLogDialog>(() => Ui.Click(main, "BtnTimeRankLog_Click"), Ui.Loaded, dialog =>
             {
                 Assert.Equal(new[] { "t2", "t2-1" }, Titles(dialog));
                 ShowWhole(dialog, 1);
@@ -179,7 +166,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
             StandIns.Reset(Servers);
             StandIns.PutLog("/Log/PV/log1.xml", new[] { "2026-12-09 10:00", "Error", "p1" }, new[] { "2026-12-09 11:00", "Info", "i1" });
             StandIns.PutLog("/Log/PV/log2.xml", new[] { "2026-12-08 10:00", "Error", "p2" });
-            WithMain(main => Ui.Modal<FrmPVLogDialog>(() => Ui.Click(main, "BtnPVLog_Click"), Ui.Loaded, dialog =>
+            Ui.WithMain(main => Ui.Modal<FrmPVLogDialog>(() => Ui.Click(main, "BtnPVLog_Click"), Ui.Loaded, dialog =>
             {
                 Assert.Equal(new[] { "p1", "p2" }, Titles(dialog));
                 ShowWhole(dialog, 1);

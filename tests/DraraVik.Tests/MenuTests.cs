@@ -25,18 +25,13 @@ INSERT INTO m_tokusyu (TemplateID, ShopID, SubContentID, TemplateName, CatchCopy
         private static void WithServerRow(int rowIndex, Action<FrmMain> action)
         {
             StandIns.Reset(Servers);
-            FrmMain main = Ui.OpenMain();
-            try
+            Ui.WithMain(main =>
             {
                 DataGridView grid = Ui.Get<DataGridView>(main, "DgvServerList");
                 grid.ClearSelection();
                 grid.Rows[rowIndex].Selected = true;
                 action(main);
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         private static string Text(Form form, string control)

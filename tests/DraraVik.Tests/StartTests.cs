@@ -19,8 +19,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES
         public void Start_ListsServersWithStateColoursAndUnregisteredCount()
         {
             StandIns.Reset(Servers);
-            FrmMain main = Ui.OpenMain();
-            try
+            Ui.WithMain(main =>
             {
                 DataGridView grid = Ui.Get<DataGridView>(main, "DgvServerList");
                 Assert.Equal(new[] { "1:2:10.0.0.1:", "2:1:10.0.0.2:停止", "3:0:10.0.0.3:移行", "4:0:10.0.0.4:中止" },
@@ -28,19 +27,14 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES
                 Assert.Equal(new[] { Color.Empty, Color.Gray, Color.Blue, Color.Red }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor));
                 Assert.Equal("未登録店舗:2件", Ui.Get<Label>(main, "LblNoRegistShopNum").Text);
                 Assert.Equal("1.0.0.0", Ui.Get<Label>(main, "LblVersion").Text);
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void Start_UnknownStateHasNoLabelShopWithoutCustomerIsLeftOutAndReloadReadsAgain()
         {
             StandIns.Reset(Servers + "INSERT INTO m_server (ServerID, IPAddress, ServerState, RegistDate, UpdateDate) VALUES (5, '10.0.0.5', 9, '2026-01-01', '2026-01-01');");
-            FrmMain main = Ui.OpenMain();
-            try
+            Ui.WithMain(main =>
             {
                 DataGridView grid = Ui.Get<DataGridView>(main, "DgvServerList");
                 Assert.Equal("", grid.Rows[4].Cells["Status"].Value);
@@ -53,11 +47,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES
                 Ui.PumpUntil(() => grid.Rows.Count == 6 && Ui.Loaded(main));
                 Assert.Equal(1, grid.Rows[5].Cells["ShopNum"].Value);
                 Assert.Equal("未登録店舗:1件", Ui.Get<Label>(main, "LblNoRegistShopNum").Text);
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
     }
 }

@@ -77,6 +77,20 @@ namespace DraraVik.Tests
             return main;
         }
 
+        /// <summary>FrmMainを開いてactionを実行し、閉じる</summary>
+        public static void WithMain(Action<FrmMain> action)
+        {
+            FrmMain main = OpenMain();
+            try
+            {
+                action(main);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
         /// <summary>読み込み画像が消えた(バックグラウンド読み込みが終わった)画面</summary>
         public static bool Loaded(Form form)
         {
