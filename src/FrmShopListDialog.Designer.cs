@@ -17,6 +17,9 @@ namespace DraraVik
         {
             this.components = new System.ComponentModel.Container();
             this.DgvShopList = new System.Windows.Forms.DataGridView();
+            this.ShopID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ShopName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BelmeniaID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CmsShopRightClick = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.BtnClose = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.DgvShopList)).BeginInit();
@@ -25,7 +28,12 @@ namespace DraraVik
             // DgvShopList
             // 
             this.DgvShopList.AllowUserToAddRows = false;
+            this.DgvShopList.AutoGenerateColumns = false;
             this.DgvShopList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DgvShopList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.ShopID,
+            this.ShopName,
+            this.BelmeniaID});
             this.DgvShopList.ContextMenuStrip = this.CmsShopRightClick;
             this.DgvShopList.Location = new System.Drawing.Point(12, 50);
             this.DgvShopList.MultiSelect = false;
@@ -36,6 +44,25 @@ namespace DraraVik
             this.DgvShopList.Size = new System.Drawing.Size(760, 400);
             this.DgvShopList.TabIndex = 0;
             this.DgvShopList.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DgvShopList_CellMouseDown);
+            // 
+            // ShopID
+            // 
+            this.ShopID.DataPropertyName = "ShopID";
+            this.ShopID.HeaderText = "店舗ID";
+            this.ShopID.Name = "ShopID";
+            // 
+            // ShopName
+            // 
+            this.ShopName.DataPropertyName = "ShopName";
+            this.ShopName.HeaderText = "店舗名";
+            this.ShopName.Name = "ShopName";
+            this.ShopName.Width = 300;
+            // 
+            // BelmeniaID
+            // 
+            this.BelmeniaID.DataPropertyName = "BelmeniaID";
+            this.BelmeniaID.HeaderText = "BELMENIA ID";
+            this.BelmeniaID.Name = "BelmeniaID";
             // 
             // CmsShopRightClick
             // 
@@ -74,6 +101,9 @@ namespace DraraVik
         }
 
         private System.Windows.Forms.DataGridView DgvShopList;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ShopID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ShopName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BelmeniaID;
         private System.Windows.Forms.ContextMenuStrip CmsShopRightClick;
         private System.Windows.Forms.Button BtnClose;
     }

@@ -10,4 +10,6 @@ key=/etc/mono/registry/ClassesRoot/http/shell/open/command
 mkdir -p "$key"
 echo "<values><value name=\"\" type=\"string\">&quot;$STUBS/bin/browser&quot; &quot;%1&quot;</value></values>" > "$key/values.xml"
 cd "$ROOT/src/bin/Debug/net48"
-MONO_IOMAP=all PATH="$STUBS/bin:$PATH" mono DraraVik.exe "$@"
+MONO_IOMAP=all PATH="$STUBS/bin:$PATH" mono DraraVik.exe "$@" || true
+# after a self-update the new process (started with /up, deletes DraraVik.old) goes on: keep the stand-ins until it ends
+while [ -e DraraVik.old ] || pgrep -f "DraraVik.exe /up" > /dev/null; do sleep 1; done
