@@ -20,6 +20,12 @@ namespace DraraVik
         public FrmMain()
         {
             InitializeComponent();
+
+            // MonoのDataGridViewはRowContextMenuStripNeededを発生させないため、一覧に右クリックメニューを付ける
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                DgvServerList.ContextMenuStrip = CmsServerRightClick;
+            }
         }
 
         /// <summary>
