@@ -33,12 +33,7 @@ namespace BelmeniaReference
         /// </summary>
         public List<string> GetDairitenIdList()
         {
-            var idList = new List<string>();
-            foreach (string entry in ListDirectory(FtpDairitenPath))
-            {
-                idList.Add(entry.TrimEnd('/').Substring(entry.TrimEnd('/').LastIndexOf('/') + 1));
-            }
-            return idList;
+            return ListDirectory(FtpDairitenPath);
         }
 
         /// <summary>

@@ -20,7 +20,6 @@ namespace DraraVik
 
         private void FrmShopListDialog_Load(object sender, EventArgs e)
         {
-            this.Text = "設定店舗一覧(サーバID:" + serverId.ToString() + ")";
             DgvShopList.DataSource = PhpAccess.SelectShopMaster(serverId);
         }
 

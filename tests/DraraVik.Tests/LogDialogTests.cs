@@ -13,7 +13,7 @@ namespace DraraVik.Tests
     public class LogDialogTests
     {
         private const string Servers = @"
-INSERT INTO m_server (ServerID, IPAddress, ServerState, RegistDate, UpdateDate) VALUES (1, '10.0.0.1', 0, '2026-01-01', '2026-01-01'), (2, '10.0.0.2', 0, '2026-01-01', '2026-01-01');
+INSERT INTO m_server (ServerID, IPAddress, ServerState, RegistDate, UpdateDate) VALUES (1, '127.0.1.1', 0, '2026-01-01', '2026-01-01'), (2, '127.0.1.2', 0, '2026-01-01', '2026-01-01');
 INSERT INTO m_customer VALUES ('B1', 'bp1', '代理店一', 2);
 INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 'B1', 1), (12, '店B', 'B1', 2);";
 

@@ -13,7 +13,7 @@ namespace DraraVik.Tests
     {
         private const string Servers = @"
 INSERT INTO m_server (ServerID, IPAddress, UserID, UserPassword, ControlPanelUrl, ServerState, RegistDate, UpdateDate) VALUES
- (1, '10.0.0.1', 'user1', 'pw1', '', 0, '2026-01-01', '2026-01-01'), (2, '10.0.0.2', 'user2', 'pw2', 'http://panel.test/2', 0, '2026-01-01', '2026-01-01');
+ (1, '127.0.1.1', 'user1', 'pw1', '', 0, '2026-01-01', '2026-01-01'), (2, '127.0.1.2', 'user2', 'pw2', 'http://panel.test/2', 0, '2026-01-01', '2026-01-01');
 INSERT INTO m_customer VALUES ('B1', 'bp1', '代理店一', 3);
 INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 'B1', 1), (21, '店B', 'B1', 2), (22, '店C', 'B1', 2);
 INSERT INTO m_icon VALUES ('0', 'なし'), ('1', 'おすすめ'), ('2', '期間限定');
@@ -99,9 +99,9 @@ INSERT INTO m_tokusyu (TemplateID, ShopID, SubContentID, TemplateName, CatchCopy
             WithServerRow(1, main =>
             {
                 Ui.Click(main, "SmiOpenRemoteDeskTop_Click");
-                Assert.Equal(new[] { "mstsc /v:10.0.0.2" }, WaitStubCalls(1));
+                Assert.Equal(new[] { "mstsc /v:127.0.1.2" }, WaitStubCalls(1));
                 Ui.Click(main, "btnOpenAllRemote_Click");
-                Assert.Equal(new[] { "mstsc /v:10.0.0.1", "mstsc /v:10.0.0.2" }, WaitStubCalls(3).Skip(1).OrderBy(c => c));
+                Assert.Equal(new[] { "mstsc /v:127.0.1.1", "mstsc /v:127.0.1.2" }, WaitStubCalls(3).Skip(1).OrderBy(c => c));
             });
         }
 
