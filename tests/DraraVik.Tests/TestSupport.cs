@@ -68,19 +68,12 @@ namespace DraraVik.Tests
             }
         }
 
-        /// <summary>Program.Mainと同じくFrmMainを開き、サーバ一覧の読み込みを待つ</summary>
-        public static FrmMain OpenMain()
+        /// <summary>Program.Mainと同じくFrmMainを開き、サーバ一覧の読み込みを待ってactionを実行し、閉じる</summary>
+        public static void WithMain(Action<FrmMain> action)
         {
             var main = new FrmMain();
             main.Show();
             PumpUntil(() => Loaded(main));
-            return main;
-        }
-
-        /// <summary>FrmMainを開いてactionを実行し、閉じる</summary>
-        public static void WithMain(Action<FrmMain> action)
-        {
-            FrmMain main = OpenMain();
             try
             {
                 action(main);
