@@ -22,9 +22,12 @@ namespace DraraVik
             InitializeComponent();
 
             // MonoのDataGridViewはRowContextMenuStripNeededを発生させないため、一覧に右クリックメニューを付ける
+            // また、Monoは画面を作ったスレッドをLoadの後で記録するため、Loadで始めるサーバ読み込みのInvokeが
+            // 別スレッドで実行されてしまう。ハンドルを先に作り、Invokeが画面のスレッドで実行されるようにする
             if (Type.GetType("Mono.Runtime") != null)
             {
                 DgvServerList.ContextMenuStrip = CmsServerRightClick;
+                CreateHandle();
             }
         }
 

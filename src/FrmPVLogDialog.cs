@@ -39,6 +39,11 @@ namespace DraraVik
         public FrmPVLogDialog()
         {
             InitializeComponent();
+            // Monoは画面のスレッドをLoadの後で記録するため、ハンドルを先に作り、読み込みのInvokeを画面のスレッドで実行させる
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                CreateHandle();
+            }
         }
 
         /// <summary>

@@ -47,6 +47,11 @@ namespace DraraVik
         public FrmServerManagerLogDialog()
         {
             this.InitializeComponent();
+            // Monoは画面のスレッドをLoadの後で記録するため、ハンドルを先に作り、読み込みのInvokeを画面のスレッドで実行させる
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                CreateHandle();
+            }
         }
         #endregion
 

@@ -102,12 +102,24 @@ namespace DraraVik.Tests
         {
             Exception error = null;
             bool shown = false;
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            DateTime end = DateTime.Now.AddSeconds(60);
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 T form = Application.OpenForms.Cast<Form>().OfType<T>().LastOrDefault(f => f.Visible && ready(f));
                 if (form == null)
                 {
+                    if (DateTime.Now > end)
+                    {
+                        // 時間切れ: open()が開いた画面を閉じて戻らせ、失敗にする
+                        timer.Stop();
+                        error = new TimeoutException(typeof(T).Name + " was not ready");
+                        foreach (Form opened in Application.OpenForms.Cast<Form>().Except(before).Reverse().ToArray())
+                        {
+                            opened.Close();
+                        }
+                    }
                     return;
                 }
                 timer.Stop();
