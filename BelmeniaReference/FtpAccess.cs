@@ -53,7 +53,7 @@ namespace BelmeniaReference
         }
 
         /// <summary>
-        /// ファイルダウンロード。FTP上にないときはローカルにファイルを作らない
+        /// ファイルダウンロード。FTP上にないときはローカルのファイルを削除し、FTPと合わせる
         /// </summary>
         public void DownloadFileFromFtp(string prmLocalPath, string prmFtpPath)
         {
@@ -69,6 +69,7 @@ namespace BelmeniaReference
             }
             catch (WebException ex) when (IsNotFound(ex))
             {
+                File.Delete(prmLocalPath);
             }
         }
 

@@ -181,8 +181,9 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
         {
             StandIns.Reset();
             StandIns.PutLog("/Log/PV/log0.xml");
+            // 前回ダウンロードしたファイル
             string local = Path.Combine(CommonDefine.MyDocumentPath, "missing.xml");
-            File.Delete(local);
+            File.WriteAllText(local, "old");
             using (var ftp = new FtpAccess())
             {
                 ftp.DownloadFileFromFtp(local, "/Log/PV/log1.xml");

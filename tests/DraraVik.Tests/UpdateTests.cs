@@ -106,7 +106,8 @@ namespace DraraVik.Tests
             PutSchedule("9.9.9.9", DateTime.Now.AddMinutes(-1));
             string folder = ProgramFolder();
             byte[] oldExe = File.ReadAllBytes(Path.Combine(folder, "DraraVik.exe"));
-            new UpdateRunner().Run(DateTime.Now);
+            // スケジュールのダウンロードだけ(その日時の前なので、このプロセスではバージョンアップしない)
+            new UpdateRunner().Run(DateTime.Now.AddMinutes(-2));
 
             // FTPに届かない設定で実行する(スケジュールはダウンロード済み)
             string config = Path.Combine(folder, "unreachable.config");
@@ -119,7 +120,7 @@ namespace DraraVik.Tests
         }
 
         [Fact]
-        public void Update_NotOfferedForTheSameVersionALaterDateOrNoSchedule()
+        public void Update_NotOfferedForTheSameVersionALaterDateOrAScheduleGoneFromFtp()
         {
             StandIns.Reset();
             PutSchedule("1.0.0.0", DateTime.Now.AddMinutes(-1));
@@ -128,8 +129,9 @@ namespace DraraVik.Tests
             PutSchedule("9.9.9.9", DateTime.Now.AddDays(1));
             Assert.Null(new UpdateRunner().Run(DateTime.Now));
 
-            StandIns.Reset();
-            Assert.Null(new UpdateRunner().Run(DateTime.Now));
+            // 前回の起動でダウンロードしたスケジュールがFTPから消えた: その日が来ても出さない
+            File.Delete(Path.Combine(FtpAppLogTool, "upschedule.xml"));
+            Assert.Null(new UpdateRunner().Run(DateTime.Now.AddDays(2)));
         }
 
         [Fact]
