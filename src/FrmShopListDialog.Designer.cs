@@ -21,6 +21,11 @@ namespace DraraVik
             this.ShopName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.BelmeniaID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CmsShopRightClick = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.SmiTokusyu1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.SmiTokusyu2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.SmiTokusyu3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.SmiTokusyu4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.SmiTokusyu5 = new System.Windows.Forms.ToolStripMenuItem();
             this.BtnClose = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.DgvShopList)).BeginInit();
             this.SuspendLayout();
@@ -34,7 +39,6 @@ namespace DraraVik
             this.ShopID,
             this.ShopName,
             this.BelmeniaID});
-            this.DgvShopList.ContextMenuStrip = this.CmsShopRightClick;
             this.DgvShopList.Location = new System.Drawing.Point(12, 50);
             this.DgvShopList.MultiSelect = false;
             this.DgvShopList.Name = "DgvShopList";
@@ -66,14 +70,48 @@ namespace DraraVik
             // 
             // CmsShopRightClick
             // 
-            for (int i = 1; i <= 5; i++)
-            {
-                System.Windows.Forms.ToolStripMenuItem smiTokusyu = new System.Windows.Forms.ToolStripMenuItem("特集" + i.ToString() + "番");
-                smiTokusyu.Tag = i.ToString();
-                smiTokusyu.Click += new System.EventHandler(this.SmiTokusyu_Click);
-                this.CmsShopRightClick.Items.Add(smiTokusyu);
-            }
+            this.CmsShopRightClick.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.SmiTokusyu1,
+            this.SmiTokusyu2,
+            this.SmiTokusyu3,
+            this.SmiTokusyu4,
+            this.SmiTokusyu5});
             this.CmsShopRightClick.Name = "CmsShopRightClick";
+            // 
+            // SmiTokusyu1
+            // 
+            this.SmiTokusyu1.Name = "SmiTokusyu1";
+            this.SmiTokusyu1.Tag = "1";
+            this.SmiTokusyu1.Text = "特集1番";
+            this.SmiTokusyu1.Click += new System.EventHandler(this.SmiTokusyu_Click);
+            // 
+            // SmiTokusyu2
+            // 
+            this.SmiTokusyu2.Name = "SmiTokusyu2";
+            this.SmiTokusyu2.Tag = "2";
+            this.SmiTokusyu2.Text = "特集2番";
+            this.SmiTokusyu2.Click += new System.EventHandler(this.SmiTokusyu_Click);
+            // 
+            // SmiTokusyu3
+            // 
+            this.SmiTokusyu3.Name = "SmiTokusyu3";
+            this.SmiTokusyu3.Tag = "3";
+            this.SmiTokusyu3.Text = "特集3番";
+            this.SmiTokusyu3.Click += new System.EventHandler(this.SmiTokusyu_Click);
+            // 
+            // SmiTokusyu4
+            // 
+            this.SmiTokusyu4.Name = "SmiTokusyu4";
+            this.SmiTokusyu4.Tag = "4";
+            this.SmiTokusyu4.Text = "特集4番";
+            this.SmiTokusyu4.Click += new System.EventHandler(this.SmiTokusyu_Click);
+            // 
+            // SmiTokusyu5
+            // 
+            this.SmiTokusyu5.Name = "SmiTokusyu5";
+            this.SmiTokusyu5.Tag = "5";
+            this.SmiTokusyu5.Text = "特集5番";
+            this.SmiTokusyu5.Click += new System.EventHandler(this.SmiTokusyu_Click);
             // 
             // BtnClose
             // 
@@ -105,6 +143,11 @@ namespace DraraVik
         private System.Windows.Forms.DataGridViewTextBoxColumn ShopName;
         private System.Windows.Forms.DataGridViewTextBoxColumn BelmeniaID;
         private System.Windows.Forms.ContextMenuStrip CmsShopRightClick;
+        private System.Windows.Forms.ToolStripMenuItem SmiTokusyu1;
+        private System.Windows.Forms.ToolStripMenuItem SmiTokusyu2;
+        private System.Windows.Forms.ToolStripMenuItem SmiTokusyu3;
+        private System.Windows.Forms.ToolStripMenuItem SmiTokusyu4;
+        private System.Windows.Forms.ToolStripMenuItem SmiTokusyu5;
         private System.Windows.Forms.Button BtnClose;
     }
 }

@@ -23,12 +23,16 @@ namespace DraraVik
             DgvShopList.DataSource = PhpAccess.SelectShopMaster(serverId);
         }
 
+        /// <summary>
+        /// 行の右クリックで、その行を選択して特集メニューを開く(行のない所では開かない)
+        /// </summary>
         private void DgvShopList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
             {
                 DgvShopList.ClearSelection();
                 DgvShopList.Rows[e.RowIndex].Selected = true;
+                CmsShopRightClick.Show(Cursor.Position);
             }
         }
 

@@ -45,32 +45,54 @@ INSERT INTO m_tokusyu (TemplateID, ShopID, SubContentID, TemplateName, CatchCopy
             return StandIns.StubCalls();
         }
 
+        /// <summary>右クリック(WM_RBUTTONDOWN、WM_RBUTTONUP)。pointはコントロール上の位置</summary>
+        private static void RightClick(Control control, System.Drawing.Point point)
+        {
+            var position = (IntPtr)(point.Y << 16 | point.X);
+            Ui.Call(control, "WndProc", Message.Create(control.Handle, 0x0204, (IntPtr)2, position));
+            Ui.Call(control, "WndProc", Message.Create(control.Handle, 0x0205, IntPtr.Zero, position));
+        }
+
         [Fact]
         public void ShopList_ShowsTheServersShopsAndTokusyuMenuOpensTemplatesOfThatNumber()
         {
-            WithServerRow(1, main => Ui.Modal<FrmShopListDialog>(() => Ui.Click(main, "SmiShowShopList_Click"), d => d.Visible, shopList =>
+            WithServerRow(1, main =>
             {
-                DataGridView shops = Ui.Get<DataGridView>(shopList, "DgvShopList");
-                Assert.Equal(new object[] { 21L, 22L }, shops.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ShopID"].Value));
-
-                shops.ClearSelection();
-                shops.Rows[1].Selected = true;
-                ToolStripItem tokusyu3 = Ui.Get<ContextMenuStrip>(shopList, "CmsShopRightClick").Items[2];
-                Assert.Equal("特集3番", tokusyu3.Text);
-                Ui.Modal<FrmConfirmTokusyuTemplateDialog>(() => Ui.Call(shopList, "SmiTokusyu_Click", tokusyu3, EventArgs.Empty), Ui.Loaded, template =>
+                Ui.Modal<FrmShopListDialog>(() => Ui.Click(main, "SmiShowShopList_Click"), d => d.Visible, shopList =>
                 {
-                    Assert.Equal("特集3番テンプレート確認", template.Text);
-                    ComboBox templates = Ui.Get<ComboBox>(template, "CmbTemplate");
-                    Assert.Equal(new[] { "宴会", "ランチ" }, templates.Items.Cast<System.Data.DataRowView>().Select(r => r["value"].ToString()));
-                    Assert.Equal(new[] { "冬の宴会", "期間限定", "個室あり", "左", "中央", "右側", "4", "4", "1", "2", "2" },
-                        new[] { "TxtCatchCopy", "CmbIcon", "RtbPR", "TxtCaptionLeft", "TxtCaptionCenter", "TxtCaptionRight", "LblCatchCopyLength", "LblPRLength", "LblCaptionLeftLength", "LblCaptionCenterLength", "LblCaptionRightLength" }.Select(c => Text(template, c)));
-                    // 画像のホストには届かないので空のまま
-                    Assert.Null(Ui.Get<PictureBox>(template, "PicMain").Image);
+                    DataGridView shops = Ui.Get<DataGridView>(shopList, "DgvShopList");
+                    Assert.Equal(new object[] { 21L, 22L }, shops.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ShopID"].Value));
 
-                    templates.SelectedIndex = 1;
-                    Assert.Equal(new[] { "日替わり", "なし", "", "0" }, new[] { "TxtCatchCopy", "CmbIcon", "RtbPR", "LblPRLength" }.Select(c => Text(template, c)));
+                    // 2行目の右クリックで特集メニュー、特集3番
+                    RightClick(shops, shops.GetCellDisplayRectangle(1, 1, false).Location + new System.Drawing.Size(5, 5));
+                    Assert.True(Ui.Get<ContextMenuStrip>(shopList, "CmsShopRightClick").Visible);
+                    ToolStripMenuItem tokusyu3 = Ui.Get<ToolStripMenuItem>(shopList, "SmiTokusyu3");
+                    Assert.Equal("特集3番", tokusyu3.Text);
+                    Ui.Modal<FrmConfirmTokusyuTemplateDialog>(() => tokusyu3.PerformClick(), Ui.Loaded, template =>
+                    {
+                        Assert.Equal("特集3番テンプレート確認", template.Text);
+                        ComboBox templates = Ui.Get<ComboBox>(template, "CmbTemplate");
+                        Assert.Equal(new[] { "宴会", "ランチ" }, templates.Items.Cast<System.Data.DataRowView>().Select(r => r["value"].ToString()));
+                        Assert.Equal(new[] { "冬の宴会", "期間限定", "個室あり", "左", "中央", "右側", "4", "4", "1", "2", "2" },
+                            new[] { "TxtCatchCopy", "CmbIcon", "RtbPR", "TxtCaptionLeft", "TxtCaptionCenter", "TxtCaptionRight", "LblCatchCopyLength", "LblPRLength", "LblCaptionLeftLength", "LblCaptionCenterLength", "LblCaptionRightLength" }.Select(c => Text(template, c)));
+                        // 画像のホストには届かないので空のまま
+                        Assert.Null(Ui.Get<PictureBox>(template, "PicMain").Image);
+
+                        templates.SelectedIndex = 1;
+                        Assert.Equal(new[] { "日替わり", "なし", "", "0" }, new[] { "TxtCatchCopy", "CmbIcon", "RtbPR", "LblPRLength" }.Select(c => Text(template, c)));
+                    });
                 });
-            }));
+
+                // 店舗のないサーバ: 空の一覧の右クリックではメニューを開かない
+                StandIns.Sql("UPDATE m_shop SET ServerID = NULL WHERE ServerID = 2;");
+                Ui.Modal<FrmShopListDialog>(() => Ui.Click(main, "SmiShowShopList_Click"), d => d.Visible, shopList =>
+                {
+                    DataGridView shops = Ui.Get<DataGridView>(shopList, "DgvShopList");
+                    Assert.Empty(shops.Rows);
+                    RightClick(shops, new System.Drawing.Point(300, 200));
+                    Assert.False(Ui.Get<ContextMenuStrip>(shopList, "CmsShopRightClick").Visible);
+                });
+            });
         }
 
         [Fact]
