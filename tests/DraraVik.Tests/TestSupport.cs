@@ -20,6 +20,9 @@ namespace DraraVik.Tests
     {
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
+        /// <summary>PumpUntil、TryModalが待つ最長の秒数</summary>
+        private const int TimeLimitSeconds = 60;
+
         public static T Get<T>(object target, string name)
         {
             Type type = target.GetType();
@@ -56,7 +59,7 @@ namespace DraraVik.Tests
 
         public static void PumpUntil(Func<bool> condition)
         {
-            DateTime end = DateTime.Now.AddSeconds(60);
+            DateTime end = DateTime.Now.AddSeconds(TimeLimitSeconds);
             while (!condition())
             {
                 if (DateTime.Now > end)
@@ -103,7 +106,7 @@ namespace DraraVik.Tests
             Exception error = null;
             bool shown = false;
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-            DateTime end = DateTime.Now.AddSeconds(60);
+            DateTime end = DateTime.Now.AddSeconds(TimeLimitSeconds);
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
