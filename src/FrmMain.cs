@@ -332,7 +332,11 @@ namespace DraraVik
         /// <param name="e"></param>
         private void BtnServerReload_Click(object sender, EventArgs e)
         {
-            BgwLoadingServer.RunWorkerAsync();
+            // 読み込み中に押された場合は、その読み込みの結果を表示する
+            if (!BgwLoadingServer.IsBusy)
+            {
+                BgwLoadingServer.RunWorkerAsync();
+            }
         }
         #endregion サーバ情報
 

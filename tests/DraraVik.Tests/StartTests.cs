@@ -44,6 +44,8 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES
 
                 StandIns.Sql("INSERT INTO m_server (ServerID, IPAddress, ServerState, RegistDate, UpdateDate) VALUES (6, '127.0.1.6', 0, '2026-01-01', '2026-01-01'); UPDATE m_shop SET ServerID = 6 WHERE ShopID = 91;");
                 Ui.Click(main, "BtnServerReload_Click");
+                // 読み込み中にもう一度押す
+                Ui.Click(main, "BtnServerReload_Click");
                 Ui.PumpUntil(() => grid.Rows.Count == 6 && Ui.Loaded(main));
                 Assert.Equal(1, grid.Rows[5].Cells["ShopNum"].Value);
                 Assert.Equal("未登録店舗:1件", Ui.Get<Label>(main, "LblNoRegistShopNum").Text);
