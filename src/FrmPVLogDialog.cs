@@ -85,6 +85,16 @@ namespace DraraVik
             }
         }
 
+        //バックグラウンドワーカーの終了時(読み込み中の例外はエラーを表示し、読み込み画像を消す)
+        private void BgwLoading_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                MessageBox.Show("ログの読み込みに失敗しました\r\n" + e.Error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                PicLoading.Visible = false;
+            }
+        }
+
         /// <summary>
         /// 読み込み時の主処理
         /// </summary>
@@ -607,6 +617,7 @@ namespace DraraVik
             BgwLoading.WorkerReportsProgress = true;
             BgwLoading.DoWork += BgwLoading_DoWork;
             BgwLoading.ProgressChanged += BgwLoading_ProgressChanged;
+            BgwLoading.RunWorkerCompleted += BgwLoading_RunWorkerCompleted;
             // 
             // FrmPVLogDialog
             // 

@@ -86,6 +86,21 @@ namespace DraraVik
         }
 
         /// <summary>
+        /// Sub:BackGroundWorker 
+        /// Description:読み込み中に例外が起きた場合はエラーを表示し、ローディング画面を非表示にする
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BgwLoading_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                MessageBox.Show("ログの読み込みに失敗しました\r\n" + e.Error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.PicLoading.Visible = false;
+            }
+        }
+
+        /// <summary>
         /// Sub:Loading
         /// Description:一覧を初期化し、ログを読み込んで表示する
         /// </summary>

@@ -102,6 +102,20 @@ namespace DraraVik
                 this.PicLoading.Visible = false;
             }
         }
+
+        /// <summary>
+        /// ローディング　終了時処理(読み込み中の例外はエラーを表示し、ローディング画像を消す)
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BgwLoading_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                MessageBox.Show("ログの読み込みに失敗しました\r\n" + e.Error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.PicLoading.Visible = false;
+            }
+        }
         #endregion
 
         #region 各種操作
@@ -626,6 +640,7 @@ namespace DraraVik
             this.BgwLoading.WorkerReportsProgress = true;
             this.BgwLoading.DoWork += new DoWorkEventHandler(this.BgwLoading_DoWork);
             this.BgwLoading.ProgressChanged += new ProgressChangedEventHandler(this.BgwLoading_ProgressChanged);
+            this.BgwLoading.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.BgwLoading_RunWorkerCompleted);
             //
             // PicLoading
             //

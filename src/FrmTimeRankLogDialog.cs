@@ -85,6 +85,20 @@ namespace DraraVik
         }
 
         /// <summary>
+        /// ローディング終了(読み込み中の例外はエラーを表示し、ローディング画像を消す)
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BgwLoading_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                MessageBox.Show("ログの読み込みに失敗しました\r\n" + e.Error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                PicLoading.Visible = false;
+            }
+        }
+
+        /// <summary>
         /// ローディング
         /// </summary>
         private void Loading()

@@ -34,6 +34,14 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
             Ui.Get<RadioButton>(dialog, "RdoLog" + logNumber).Checked = true;
         }
 
+        /// <summary>読めないログファイル(空)をFTPに置いて画面を開く: エラーを出し、読み込み画像を消す</summary>
+        private static void UnreadableLogIsReported<T>(string ftpPath, string handler) where T : Form
+        {
+            File.WriteAllText(Path.Combine(StandIns.FtpRoot, ftpPath), "");
+            Ui.WithMain(main => Assert.StartsWith("ログの読み込みに失敗しました",
+                Ui.Message(() => Ui.Modal<T>(() => Ui.Click(main, handler), Ui.Loaded, dialog => { }))));
+        }
+
         [Fact]
         public void ServerLog_ErrorsOfAllGenerationsNewestFirstAndOneGenerationOfEveryServer()
         {
@@ -67,6 +75,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
                 Ui.Modal<FrmLogDetailDialog>(() => Ui.Call(dialog, "DgvLogList_CellDoubleClick", grid, null), d => d.Visible,
                     d => Assert.Contains("【タイトル】\r\ne2-0\r\n\r\n【詳細】\r\n詳細:e2-0", Ui.Get<RichTextBox>(d, "RtbDetail").Text));
             }));
+            UnreadableLogIsReported<FrmServerLogDialog>("Log/Server/1/log0.xml", "BtnServerLog_Click");
         }
 
         [Fact]
@@ -143,6 +152,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
                 ShowWhole(dialog, 2);
                 Assert.Equal(new[] { "m3" }, Titles(dialog));
             }));
+            UnreadableLogIsReported<FrmServerManagerLogDialog>("Log/ServerManager/log0.xml", "BtnServerManager_Click");
         }
 
         [Fact]
@@ -158,6 +168,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
                 ShowWhole(dialog, 1);
                 Assert.Equal(new[] { "t2", "i2" }, Titles(dialog));
             }));
+            UnreadableLogIsReported<FrmTimeRankLogDialog>("Log/TimeRank/2/log0.xml", "BtnTimeRankLog_Click");
         }
 
         [Fact]
@@ -174,6 +185,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
                 ShowWhole(dialog, 2);
                 Assert.Equal(new[] { "p2" }, Titles(dialog));
             }));
+            UnreadableLogIsReported<FrmPVLogDialog>("Log/PV/log0.xml", "BtnPVLog_Click");
         }
 
         [Fact]
