@@ -182,12 +182,15 @@ namespace DraraVik
                         // ログデータ読み込み
                         logList = LogFileAccess.GetLogFromXml(downloadFileName);
 
-                        // Missing files are skipped, so list positions can drift from generation
-                        // numbers. If generation 1 is absent, index 1 holds generation 2.
                         // wholeLogList is never cleared and relies on the load running once.
                         wholeLogList.Add(logList);
 
                         Application.DoEvents();
+                    }
+                    else
+                    {
+                        // ない世代は空のリストにして、リストの位置を世代に合わせる
+                        wholeLogList.Add(new List<LogData>());
                     }
                 }
             }
@@ -203,8 +206,7 @@ namespace DraraVik
             {
                 logListDt.Clear();
 
-                // This guard is needed because fewer files may have been downloaded than there are
-                // radio buttons. A missing generation leaves the grid empty instead of throwing.
+                // A missing generation is an empty list, so the grid is left empty.
                 if (wholeLogList.Count > prmLogNumber)
                 {
                     List<LogData> wlist = wholeLogList[prmLogNumber];

@@ -18,8 +18,8 @@ namespace DraraVik
         #region 変数等
         public DataTable LogListDt = new DataTable();
         /// <summary>
-        /// Keyed by ServerID as a string. Each value holds one entry list per downloaded file, in
-        /// generation order.
+        /// Keyed by ServerID as a string. Each value holds one entry list per generation, in
+        /// generation order (an empty list where the file is missing).
         /// </summary>
         private Dictionary<string, List<List<LogData>>> wholeLogDic = new Dictionary<string, List<List<LogData>>>();
         /// <summary>
@@ -207,12 +207,14 @@ namespace DraraVik
                         {
                             //ログファイル単位
                             logList = LogFileAccess.GetLogFromXml(localFilePath);
-                            // Files missing on the server are skipped, not padded. A list index
-                            // equals the generation only when every earlier file exists. For
-                            // example, if generation 1 is absent, serverLog[1] holds generation 2.
                             serverLog.Add(logList);
 
                             Application.DoEvents();
+                        }
+                        else
+                        {
+                            //ない世代は空のリストにして、リストの位置を世代に合わせる
+                            serverLog.Add(new List<LogData>());
                         }
                     }
                 }
@@ -239,8 +241,7 @@ namespace DraraVik
                 {
                     foreach (KeyValuePair<string, List<List<LogData>>> entry in this.wholeLogDic)
                     {
-                        // Servers with fewer downloaded files than the requested index add no
-                        // rows.
+                        // Servers with fewer lists than the requested index add no rows.
                         if (entry.Value.Count > prmLogNumber)
                         {
                             List<LogData> dispLogData = entry.Value[prmLogNumber];

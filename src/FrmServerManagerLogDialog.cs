@@ -203,6 +203,11 @@ namespace DraraVik
                         this.wholeLogList.Add(ret);
                         Application.DoEvents();
                     }
+                    else
+                    {
+                        // ない世代は空のリストにして、リストの位置を世代に合わせる
+                        this.wholeLogList.Add(new List<LogData>());
+                    }
                 }
             }
         }
@@ -217,8 +222,8 @@ namespace DraraVik
             // mode rebuilds the table here.
             if (this.RdoWhole.Checked)
             {
-                // The table is cleared even when the index is out of range, so selecting a
-                // generation with no downloaded list shows an empty grid.
+                // The table is cleared first, so a generation whose file is missing (an empty
+                // list) shows an empty grid.
                 this.logListDt.Clear();
 
                 if (prmLogNumber >= 0 && prmLogNumber < this.wholeLogList.Count)

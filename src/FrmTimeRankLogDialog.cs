@@ -200,12 +200,17 @@ namespace DraraVik
                         string downloadFilePath = downloadServerBasePath + @"\" + fileName;
 
                         ftpAccess.DownloadFileFromFtp(downloadFilePath, ftpFilePath);
-                        // A generation with no file here adds nothing to logListForServer.
+                        // A generation with no file here adds an empty list, so the list index is
+                        // the generation.
                         if (System.IO.File.Exists(downloadFilePath))
                         {
                             List<LogData> logList = LogFileAccess.GetLogFromXml(downloadFilePath);
                             logListForServer.Add(logList);
                             Application.DoEvents();
+                        }
+                        else
+                        {
+                            logListForServer.Add(new List<LogData>());
                         }
                     }
                 }
@@ -237,9 +242,8 @@ namespace DraraVik
                 {
                     foreach (KeyValuePair<string, List<List<LogData>>> value in wholeLogDic)
                     {
-                        // The list holds only the generations whose file arrived, so its index is
-                        // not always the file number. With file 0 missing, index 0 holds file 1
-                        // and a higher index may not exist.
+                        // The list holds every generation (empty where the file is missing), so
+                        // its index is the file number.
                         if (value.Value.Count > prmLogNumber)
                         {
                             List<LogData> logList = value.Value[prmLogNumber];

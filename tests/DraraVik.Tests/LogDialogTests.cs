@@ -55,11 +55,11 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
                 Assert.Equal(new[] { "e2-0", "e1-0", "e2-2", "e1-2" }, Titles(dialog));
                 Assert.All(Red(dialog), Assert.True);
 
-                // ログ2 = ダウンロードできた2つ目のファイル(log1.xmlはない)
-                ShowWhole(dialog, 2);
+                // ログ3 = log2.xml(log1.xmlはないので、ログ2は空)
+                ShowWhole(dialog, 3);
                 Assert.Equal(new[] { "i2-2", "e2-2", "e1-2" }, Titles(dialog));
                 Assert.Equal(new[] { false, true, true }, Red(dialog));
-                ShowWhole(dialog, 3);
+                ShowWhole(dialog, 2);
                 Assert.Empty(Titles(dialog));
 
                 // ヘッダークリックで並べ替えても赤のまま
@@ -149,7 +149,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
                 ShowWhole(dialog, 1);
                 Assert.Equal(new[] { "i0", "m0" }, Titles(dialog));
                 Assert.Equal(new[] { false, true }, Red(dialog));
-                ShowWhole(dialog, 2);
+                ShowWhole(dialog, 4);
                 Assert.Equal(new[] { "m3" }, Titles(dialog));
             }));
             UnreadableLogIsReported<FrmServerManagerLogDialog>("Log/ServerManager/log0.xml", "BtnServerManager_Click");
@@ -180,9 +180,9 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
             Ui.WithMain(main => Ui.Modal<FrmPVLogDialog>(() => Ui.Click(main, "BtnPVLog_Click"), Ui.Loaded, dialog =>
             {
                 Assert.Equal(new[] { "p1", "p2" }, Titles(dialog));
-                ShowWhole(dialog, 1);
-                Assert.Equal(new[] { "i1", "p1" }, Titles(dialog));
                 ShowWhole(dialog, 2);
+                Assert.Equal(new[] { "i1", "p1" }, Titles(dialog));
+                ShowWhole(dialog, 3);
                 Assert.Equal(new[] { "p2" }, Titles(dialog));
             }));
             UnreadableLogIsReported<FrmPVLogDialog>("Log/PV/log0.xml", "BtnPVLog_Click");
