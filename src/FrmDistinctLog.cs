@@ -138,10 +138,14 @@ namespace DraraVik
 				FrmMain main = (FrmMain)((FrmServerLogDialog)this.Owner).Owner;
 				DataTable shopListDt = main.ShopListDt;
 
-				// For "[A2](X)…", startIndex is 1 and lastIndex 3, giving "A2"; a "]" must follow
-				// the first "[".
+				// For "[A2](X)…", startIndex is 1 and lastIndex 3, giving "A2"; without a "]" after
+				// the first "[" the names stay empty.
 				int startIndex = prmLogTitle.IndexOf("[") + 1;
-				int lastIndex = prmLogTitle.IndexOf("]");
+				int lastIndex = prmLogTitle.IndexOf("]", startIndex);
+				if (lastIndex < 0)
+				{
+					return;
+				}
 				int length = lastIndex - startIndex;
 				string sWork = prmLogTitle.Substring(startIndex, length);
 
@@ -160,20 +164,28 @@ namespace DraraVik
 
 				if (outShopName != "")
 				{
-					// Removing the shop name first keeps any parenthesis inside it from being read
-					// as the media name, e.g. "[A(1)](B)" becomes "[](B)" and yields "B".
-					string lastWork = prmLogTitle.Replace(outShopName, "");
+					// Removing the bracketed shop name first keeps any parenthesis inside it from
+					// being read as the media name, e.g. "[A(1)](B)" becomes "[](B)" and yields "B".
+					string lastWork = prmLogTitle.Remove(startIndex, length);
 
 					startIndex = lastWork.IndexOf("(") + 1;
-					lastIndex = lastWork.IndexOf(")");
-					length = lastIndex - startIndex;
-					outBaitaiName = lastWork.Substring(startIndex, length);
+					lastIndex = lastWork.IndexOf(")", startIndex);
+					if (lastIndex >= 0)
+					{
+						length = lastIndex - startIndex;
+						outBaitaiName = lastWork.Substring(startIndex, length);
+					}
 				}
 			}
 		}
 
 		private void DgvLogList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
+			if (this.DgvLogList.SelectedRows.Count == 0)
+			{
+				return;
+			}
+
 			//詳細
 			StringBuilder sb = new StringBuilder();
 			sb.Append("-----------------------------------------------\r\n");
@@ -341,7 +353,8 @@ namespace DraraVik
 
 					foreach (DataGridViewRow row in this.DgvLogList.Rows)
 					{
-						// Commas become "、" so the agency name stays one field.
+						// Commas become "、" so each name stays one field (the shop name, media name
+						// and title when written below).
 						string dairitenName = row.Cells["CustomerName"].Value.ToString().Replace(",", "、");
 						string shopName = row.Cells["Name"].Value.ToString();
 						string baitaiName = row.Cells["BaitaiName"].Value.ToString();
@@ -374,7 +387,7 @@ namespace DraraVik
 								shopID = s.ShopID.ToString();
 							}
 						}
-						writer.Write(belmeniaID + "," + dairitenName + "," + shopID + "," + shopName + "," + baitaiName + "," + title + "\r\n");
+						writer.Write(belmeniaID + "," + dairitenName + "," + shopID + "," + shopName.Replace(",", "、") + "," + baitaiName.Replace(",", "、") + "," + title.Replace(",", "、") + "\r\n");
 					}
 
 					//クローズ
