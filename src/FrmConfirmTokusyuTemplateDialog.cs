@@ -230,7 +230,7 @@ namespace DraraVik
 
                 if (mainA != null)
                 {
-                    PicMain.Image = (System.Drawing.Image)mainA.Clone();
+                    PicMain.Image = mainA;
                 }
             }
 
