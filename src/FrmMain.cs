@@ -58,8 +58,11 @@ namespace DraraVik
             //　アップスケジュールファイルダウンロード
             DownloadUpScheduleFile();
 
-            //　現時点をバージョンアップ日時として、最新バージョンだったらバージョンアップ処理
-            VersionUp(DateTime.Now);
+            //　現時点をバージョンアップ日時として、最新バージョンだったらバージョンアップ処理(再起動して閉じた場合は読み込まない)
+            if (VersionUp(DateTime.Now))
+            {
+                return;
+            }
 
             //　サーバーリスト読み込み
             serverListDt = new DataTable();
@@ -541,7 +544,8 @@ namespace DraraVik
         /// バージョンアップ処理
         /// </summary>
         /// <param name="prmDate">処理日時</param>
-        private void VersionUp(DateTime prmDate)
+        /// <returns>再起動して画面を閉じた場合はtrue</returns>
+        private bool VersionUp(DateTime prmDate)
         {
             string uppedFileName = Define.ApplicationFileName.Replace(".exe", ".old");
 
@@ -559,7 +563,7 @@ namespace DraraVik
                         MsgRt = MessageBox.Show("新しいバージョンがあります\r\nバージョンアップしますか?", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
                         if (MsgRt != DialogResult.OK)
                         {
-                            return;
+                            return false;
                         }
 
                         bool rc = true;
@@ -580,6 +584,7 @@ namespace DraraVik
                                 Log.Output(Log.LogKindInfo, "アプリケーション再起動", "", false);
                                 System.Diagnostics.Process.Start(Define.ApplicationFileName, "/up " + System.Diagnostics.Process.GetCurrentProcess().Id.ToString());
                                 this.Close();
+                                return true;
                             }
                         }
                         catch (Exception ex)
@@ -602,6 +607,7 @@ namespace DraraVik
                     }
                 }
             }
+            return false;
         }
 
         /// <summary>
