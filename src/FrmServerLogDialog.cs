@@ -95,7 +95,7 @@ namespace DraraVik
         {
             if (e.Error != null)
             {
-                MessageBox.Show("ログの読み込みに失敗しました\r\n" + e.Error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("ログの読み込みに失敗しました\r\n" + e.Error.GetBaseException().Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.PicLoading.Visible = false;
             }
         }
