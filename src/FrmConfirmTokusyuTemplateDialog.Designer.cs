@@ -361,6 +361,7 @@ namespace DraraVik
             this.BgwLoading.WorkerReportsProgress = true;
             this.BgwLoading.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BgwLoading_DoWork);
             this.BgwLoading.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.BgwLoading_ProgressChanged);
+            this.BgwLoading.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BgwLoading_RunWorkerCompleted);
             // 
             // FrmConfirmTokusyuTemplateDialog
             // 

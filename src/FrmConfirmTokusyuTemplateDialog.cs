@@ -80,6 +80,16 @@ namespace DraraVik
             }
         }
 
+        private void BgwLoading_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // 読み込み中の例外はエラーを表示し、読み込み画像を消す
+            if (e.Error != null)
+            {
+                MessageBox.Show("テンプレートの読み込みに失敗しました\r\n" + e.Error.GetBaseException().Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                PicLoading.Visible = false;
+            }
+        }
+
         private void Loading()
         {
 

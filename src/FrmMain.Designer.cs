@@ -327,6 +327,7 @@ namespace DraraVik
             this.BgwLoadingServer.WorkerReportsProgress = true;
             this.BgwLoadingServer.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BgwLoadingServer_DoWork);
             this.BgwLoadingServer.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.BgwLoadingServer_ProgressChanged);
+            this.BgwLoadingServer.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BgwLoadingServer_RunWorkerCompleted);
             // 
             // BtnReloadServer
             // 

@@ -158,6 +158,21 @@ namespace DraraVik
                 this.PicLoading2.Visible = false;
             }
         }
+
+        /// <summary>
+        /// 読み込み終了時のイベント(読み込み中の例外はエラーを表示し、読み込み画像を消す)
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BgwLoadingServer_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                MessageBox.Show("サーバ情報の読み込みに失敗しました\r\n" + e.Error.GetBaseException().Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.PicLoading.Visible = false;
+                this.PicLoading2.Visible = false;
+            }
+        }
         #endregion サーバ読み込み BackgroundWorker
         #region DBからデータ読み込み
         private void GetServerDataFromDB()

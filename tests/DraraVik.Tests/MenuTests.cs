@@ -106,6 +106,12 @@ INSERT INTO m_tokusyu (TemplateID, ShopID, SubContentID, TemplateName, CatchCopy
                 Assert.Equal(new[] { "", "", "" }, new[] { "TxtCatchCopy", "RtbPR", "TxtCaptionLeft" }.Select(c => Text(t, c)));
             });
             template.Dispose();
+
+            // APIがエラーを返す: エラーを出し、読み込み画像を消す
+            template = new FrmConfirmTokusyuTemplateDialog(21, "3");
+            StandIns.WithApiFailing("m_tokusyu", () => Assert.StartsWith("テンプレートの読み込みに失敗しました",
+                Ui.Message(() => Ui.Modal<FrmConfirmTokusyuTemplateDialog>(() => template.ShowDialog(), Ui.Loaded, t => { }))));
+            template.Dispose();
         }
 
         [Fact]

@@ -49,6 +49,14 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES
                 Ui.PumpUntil(() => grid.Rows.Count == 6 && Ui.Loaded(main));
                 Assert.Equal(1, grid.Rows[5].Cells["ShopNum"].Value);
                 Assert.Equal("未登録店舗:1件", Ui.Get<Label>(main, "LblNoRegistShopNum").Text);
+
+                // APIがエラーを返す: エラーを出し、読み込み画像を消す
+                StandIns.WithApiFailing("m_server", () => Assert.StartsWith("サーバ情報の読み込みに失敗しました", Ui.Message(() =>
+                {
+                    Ui.Click(main, "BtnServerReload_Click");
+                    Ui.PumpUntil(() => !Ui.Get<System.ComponentModel.BackgroundWorker>(main, "BgwLoadingServer").IsBusy);
+                })));
+                Assert.True(Ui.Loaded(main));
             });
         }
     }

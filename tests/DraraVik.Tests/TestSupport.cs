@@ -209,6 +209,20 @@ namespace DraraVik.Tests
             }
         }
 
+        /// <summary>テーブルの名前を変え、PHP APIがエラーを返す間にactionを実行する</summary>
+        public static void WithApiFailing(string table, Action action)
+        {
+            Sql("RENAME TABLE " + table + " TO " + table + "_off");
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Sql("RENAME TABLE " + table + "_off TO " + table);
+            }
+        }
+
         /// <summary>FTPに置くログファイル(List&lt;LogData&gt;のXML)。entriesは (日時, 種別, タイトル)</summary>
         public static void PutLog(string ftpPath, params string[][] entries)
         {
