@@ -149,6 +149,7 @@ INSERT INTO m_shop (ShopID, ShopName, BelmeniaID, ServerID) VALUES (11, '店A', 
                 ShowWhole(dialog, 1);
                 Assert.Equal(new[] { "i0", "m0" }, Titles(dialog));
                 Assert.Equal(new[] { false, true }, Red(dialog));
+                // ログ4 = log3.xml(log1.xml、log2.xmlはないが、リストの位置は世代のまま)
                 ShowWhole(dialog, 4);
                 Assert.Equal(new[] { "m3" }, Titles(dialog));
             }));
