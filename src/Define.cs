@@ -6,7 +6,7 @@ namespace DraraVik
 {
     public static class Define
     {
-        public static string BelmeNiaFolderPath = BelmeNiaFolderPath = CommonDefine.MyDocumentPath + "\\" + "DraraVik";
+        public static string BelmeNiaFolderPath = CommonDefine.MyDocumentPath + "\\" + "DraraVik";
         public static string LogFolderPath = BelmeNiaFolderPath + "\\" + "Log";
         public static string VersionFolderPath = BelmeNiaFolderPath + "\\" + "Version";
 
