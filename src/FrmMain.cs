@@ -362,7 +362,6 @@ namespace DraraVik
         #region 右クリック
         private void DgvServerList_RowContextMenuStripNeeded(object sender, DataGridViewRowContextMenuStripNeededEventArgs e)
         {
-            DataGridView dgv = (DataGridView)sender;
             e.ContextMenuStrip = CmsServerRightClick;
         }
 
@@ -479,9 +478,9 @@ namespace DraraVik
         /// <param name="e"></param>
         private void BtnServerManager_Click(object sender, EventArgs e)
         {
-            var frmShopListDialog = new FrmServerManagerLogDialog();
-            frmShopListDialog.ShowDialog();
-            frmShopListDialog.Dispose();
+            var frmServerManagerLogDialog = new FrmServerManagerLogDialog();
+            frmServerManagerLogDialog.ShowDialog();
+            frmServerManagerLogDialog.Dispose();
         }
         
         /// <summary>
