@@ -54,7 +54,7 @@ namespace DraraVik
         /// <summary>
         /// 読み込み時
         /// </summary>
-        private void ServerLogDialog_Load(object sender, EventArgs e)
+        private void PVLogDialog_Load(object sender, EventArgs e)
         {
             BgwLoading.RunWorkerAsync();
         }
@@ -637,7 +637,7 @@ namespace DraraVik
             MinimumSize = new Size(795, 629);
             Name = "FrmPVLogDialog";
             Text = "PVログ";
-            Load += ServerLogDialog_Load;
+            Load += PVLogDialog_Load;
             (DgvLogList as System.ComponentModel.ISupportInitialize).EndInit();
             grpLogs.ResumeLayout(false);
             grpLogs.PerformLayout();

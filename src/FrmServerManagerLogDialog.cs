@@ -61,7 +61,7 @@ namespace DraraVik
         /// </summary>
         ///<param name="sender">オブジェクト</param>
         ///<param name="e">イベント</param>
-        private void ServerLogDialog_Load(object sender, EventArgs e)
+        private void ServerManagerLogDialog_Load(object sender, EventArgs e)
         {
             this.BgwLoading.RunWorkerAsync();
         }
@@ -675,7 +675,7 @@ namespace DraraVik
             this.MinimumSize = new Size(795, 629);
             this.Name = "FrmServerManagerLogDialog";
             this.Text = "サーバ監視ログ";
-            this.Load += new EventHandler(this.ServerLogDialog_Load);
+            this.Load += new EventHandler(this.ServerManagerLogDialog_Load);
             ((ISupportInitialize)this.DgvLogList).EndInit();
             this.grpLogs.ResumeLayout(false);
             this.grpLogs.PerformLayout();

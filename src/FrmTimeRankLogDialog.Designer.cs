@@ -198,7 +198,7 @@ namespace DraraVik
             this.MinimumSize = new System.Drawing.Size(846, 629);
             this.Name = "FrmTimeRankLogDialog";
             this.Text = "タイムランクログ";
-            this.Load += new System.EventHandler(this.ServerLogDialog_Load);
+            this.Load += new System.EventHandler(this.TimeRankLogDialog_Load);
             ((System.ComponentModel.ISupportInitialize)(this.DgvLogList)).EndInit();
             this.grpLogs.ResumeLayout(false);
             this.grpLogs.PerformLayout();

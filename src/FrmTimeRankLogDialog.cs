@@ -44,7 +44,7 @@ namespace DraraVik
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ServerLogDialog_Load(object sender, EventArgs e)
+        private void TimeRankLogDialog_Load(object sender, EventArgs e)
         {
             // ローディング
             BgwLoading.RunWorkerAsync();
