@@ -201,9 +201,9 @@ namespace DraraVik
 			sb.Append("\r\n");
 			sb.Append("-----------------------------------------------\r\n\r\n");
 
-			using (FrmLogDetailDialog originalsDialog = new FrmLogDetailDialog(sb.ToString()))
+			using (FrmLogDetailDialog frmLogDetailDialog = new FrmLogDetailDialog(sb.ToString()))
 			{
-				originalsDialog.ShowDialog();
+				frmLogDetailDialog.ShowDialog();
 			}
 		}
 

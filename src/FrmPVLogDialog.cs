@@ -429,11 +429,11 @@ namespace DraraVik
             sb.Append(DgvLogList.SelectedRows[0].Cells["Detail"].Value.ToString());
             sb.Append("\r\n");
             sb.Append("-----------------------------------------------\r\n\r\n");
-            FrmLogDetailDialog dts = new FrmLogDetailDialog(sb.ToString());
-            dts.ShowDialog();
+            FrmLogDetailDialog frmLogDetailDialog = new FrmLogDetailDialog(sb.ToString());
+            frmLogDetailDialog.ShowDialog();
             // A form shown with ShowDialog is not disposed when it closes, so it is disposed
             // explicitly here.
-            dts.Dispose();
+            frmLogDetailDialog.Dispose();
         }
 
         /// <summary>
