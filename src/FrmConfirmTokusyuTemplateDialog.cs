@@ -236,11 +236,11 @@ namespace DraraVik
 
             if (!string.IsNullOrEmpty(tokusyu.MainImage))
             {
-                System.Drawing.Bitmap mainA = this.GetBitmap("https://cp.media-host.example/" + tokusyu.MainImage); // HTTPからダウンロード
+                System.Drawing.Bitmap mainImage = this.GetBitmap("https://cp.media-host.example/" + tokusyu.MainImage); // HTTPからダウンロード
 
-                if (mainA != null)
+                if (mainImage != null)
                 {
-                    PicMain.Image = mainA;
+                    PicMain.Image = mainImage;
                 }
             }
 
@@ -254,11 +254,11 @@ namespace DraraVik
             if (!string.IsNullOrEmpty(tokusyu.ImageLeftSP))
             {
 
-                System.Drawing.Bitmap leftA = this.GetBitmap("https://cp.media-host.example/" + tokusyu.ImageLeftSP); // HTTPからダウンロード
+                System.Drawing.Bitmap leftImage = this.GetBitmap("https://cp.media-host.example/" + tokusyu.ImageLeftSP); // HTTPからダウンロード
 
-                if (leftA != null)
+                if (leftImage != null)
                 {
-                    PicLeft.Image = leftA;
+                    PicLeft.Image = leftImage;
                 }
 
             }
@@ -270,11 +270,11 @@ namespace DraraVik
             if (!string.IsNullOrEmpty(tokusyu.ImageCenterSP))
             {
 
-                System.Drawing.Bitmap centerA = this.GetBitmap("https://cp.media-host.example/" + tokusyu.ImageCenterSP); // HTTPからダウンロード
+                System.Drawing.Bitmap centerImage = this.GetBitmap("https://cp.media-host.example/" + tokusyu.ImageCenterSP); // HTTPからダウンロード
 
-                if (centerA != null)
+                if (centerImage != null)
                 {
-                    PicCenter.Image = centerA;
+                    PicCenter.Image = centerImage;
                 }
 
             }
@@ -285,11 +285,11 @@ namespace DraraVik
             if (!string.IsNullOrEmpty(tokusyu.ImageRightSP))
             {
 
-                System.Drawing.Bitmap rightA = this.GetBitmap("https://cp.media-host.example/" + tokusyu.ImageRightSP); // HTTPからダウンロード
+                System.Drawing.Bitmap rightImage = this.GetBitmap("https://cp.media-host.example/" + tokusyu.ImageRightSP); // HTTPからダウンロード
 
-                if (rightA != null)
+                if (rightImage != null)
                 {
-                    PicRight.Image = rightA;
+                    PicRight.Image = rightImage;
                 }
 
             }
